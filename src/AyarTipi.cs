@@ -1,0 +1,9 @@
+/// <summary>
+/// The settings a player can change.
+/// </summary>
+public enum AyarTipi
+{
+    Audio,
+    Music,
+    Sensitivity
+}
