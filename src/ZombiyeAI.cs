@@ -27,6 +27,7 @@ public class ZombiyeAI : MonoBehaviour
 				ZombieM.SetActive(false);
 				bloodPRF.SetActive(true);
 			GetComponent<AudioSource>().PlayOneShot(olumSes);
+			_Settings.ArtixPlBL(_Settings.artixP);
 			StartCoroutine("OlumOyna");
 		}
 	}
