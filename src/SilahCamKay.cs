@@ -256,7 +256,7 @@ public class SilahCamKay : MonoBehaviour {
 	
 	void SilahGucuAta(){
 		if(dikSay==0)
-			PlayerPrefs.SetInt("silahGucu",silahGucuARR[yatSay]);
+			PlayerPrefs.SetInt("silahGucu",silahGucuARR[PlayerPrefs.GetInt("secilenSilah")]);
 	}
 	
 	public void DikSayTRNAcKapa(){
