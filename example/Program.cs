@@ -111,7 +111,8 @@ public static class Program
 		else
 		{
 			SilahCamKay m = Magaza.son.magaza;
-			Console.WriteLine("Total: " + m.totalXPLBL.text + " | Price: " + m.fiyatLBL.text + " | " + (m.buyKilitSPR.enabled ? "Locked" : m.buyLBL.text));
+			Console.WriteLine("Picked: weapon " + (PlayerPrefs.GetInt("secilenSilah") + 1) + ", scope " + (PlayerPrefs.GetInt("secilenDurbun") + 1) + ", map " + (PlayerPrefs.GetInt("secilenMekan") + 1));
+			Console.WriteLine("  Total: " + m.totalXPLBL.text + " | Price: " + m.fiyatLBL.text + " | " + (m.buyKilitSPR.enabled ? "Locked" : m.buyLBL.text));
 			if (m.PrpsAna.gameObject.activeSelf)
 				Console.WriteLine("  " + m.PRP_01_LBL.text + ": " + m.PowerL.text + " | " + m.PRP_02_LBL.text + ": " + m.FidelL.text + " | " + m.PRP_03_LBL.text + ": " + m.ReloadL.text + " | " + m.PRP_04_LBL.text + ": " + m.CapacityL.text);
 			if (Magaza.son.mesaj.gameObject.activeSelf)

@@ -33,6 +33,18 @@ public class MagazaTests : Sahne
 	}
 
 	[Fact]
+	public void BaslangicDugmeleriBasarVeDukkaniYazar ()
+	{
+		PlayerPrefs.DeleteAll();
+		var cikti = new System.IO.StringWriter();
+		System.Console.SetOut(cikti);
+		Program.Main(new[] { "SagaKay", "SatinAlBTN", "OkBTN", "Yok" });
+		System.Console.SetOut(new System.IO.StreamWriter(System.Console.OpenStandardOutput()) { AutoFlush = true });
+		foreach (string satir in new[] { "Picked: weapon 1", "200 xP | Price: 750 xP | SELECTED", "Price: 800 xP | Locked", "Power: 20", "Message: You do not have enough xP.", "holds Yok" })
+			Assert.Contains(satir, cikti.ToString());
+	}
+
+	[Fact]
 	public void GezinmeFiyatDurumVeOzellikleriGosterir ()
 	{
 		PlayerPrefs.SetInt("totalXP", 1500);

@@ -15,7 +15,7 @@ namespace UnityEngine
 	}
 
 	public enum KeyCode { Escape }
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended }
 
 	public struct Touch
 	{
