@@ -110,7 +110,7 @@ public class GorevTests : Sahne
 		Assert.Equal(aci.y, t.eulerAngles.y, 2);
 		Input.SetTouches(Dokun(TouchPhase.Moved, 100, 100, 50, 50));
 		F();
-		Yakin(aci.y + 1, t.eulerAngles.y);
+		Yakin(1, (t.eulerAngles.y - aci.y + 360) % 360);
 		Yakin(aci.x - 1, t.eulerAngles.x);
 		Input.SetTouches();
 		t.eulerAngles = new Vector3(0, 0, 30);

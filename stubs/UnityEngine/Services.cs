@@ -87,7 +87,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				string language = new CultureInfo(CultureInfo.CurrentUICulture.TwoLetterISOLanguageName).EnglishName;
+				string language = CultureInfo.CurrentUICulture.EnglishName.Split(' ')[0];
 				return Enum.TryParse(language, out SystemLanguage found) ? found : SystemLanguage.English;
 			}
 		}
