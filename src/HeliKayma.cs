@@ -159,6 +159,7 @@ public class HeliKayma : MonoBehaviour {
 		// Hits flagged as soldiers give the reward label but do not lower the target count.
 		if (!askerBL) {
 			kalanHedef--;
+			GostergeTazele ();
 		}
 		satFiy1 = satFiy0;
 		artiXPLBL = Instantiate (artiXPLBL0, transform.position, Quaternion.identity) as UILabel;

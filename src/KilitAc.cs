@@ -14,7 +14,7 @@ public class KilitAc : MonoBehaviour
 		{
 			GetComponent<UISprite>().enabled=true;
 		}
-		else if(SahneKod>enSonAcilan&&tip=="h")
+		else if(SahneKod>=enSonAcilan&&tip=="h")
 		{
 			GetComponent<UISprite>().enabled=false;
 		}

@@ -64,8 +64,8 @@ public class OrbitCamera : MonoBehaviour
 	void LateUpdate() 
 	{
 		// Runs after Update's rotation and keeps pitch inside 5..85 degrees, placing it one degree
-		// inside the limit it crossed.
-		if (transform.rotation.eulerAngles.x < minX)
+		// inside the limit it crossed; a pitch below zero reads as more than 270.
+		if (transform.rotation.eulerAngles.x < minX || transform.rotation.eulerAngles.x > 270)
 			transform.rotation = Quaternion.Euler(minX+1,transform.eulerAngles.y,transform.rotation.eulerAngles.z);
 		if (transform.rotation.eulerAngles.x > maxX)
 			transform.rotation = Quaternion.Euler(maxX -1,transform.eulerAngles.y,transform.rotation.eulerAngles.z);

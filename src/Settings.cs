@@ -110,7 +110,7 @@ public class Settings : MonoBehaviour
 
 	IEnumerator ReklamIE()
 	{
-		yield return new WaitForSeconds(1);
+		yield return new WaitForSecondsRealtime(1);
 		GameObject.FindGameObjectWithTag("ReklamTAG").GetComponent<ReklamIsleri>().ReklamGoster();
 
 	}

@@ -183,10 +183,8 @@ public class GorevTests : Sahne
 		HeliKayma h = Gorev();
 		UISprite kan = GameObject.FindGameObjectWithTag("KanSPR").GetComponent<UISprite>();
 		h.HedefVuruldu(50, false);
-		h.GostergeTazele();
 		Assert.True(kan.enabled);
 		h.HedefVuruldu(20, true);
-		h.GostergeTazele();
 		Assert.Equal("9", h.hedefLBL.text);
 		F();
 		Assert.Equal(170, PlayerPrefs.GetInt("totalXP"));
@@ -204,8 +202,8 @@ public class GorevTests : Sahne
 	{
 		PlayerPrefs.SetInt("totalXP", 100);
 		HeliKayma h = Gorev();
-		h.kalanHedef = 0;
-		h.GostergeTazele();
+		h.kalanHedef = 1;
+		h.HedefVuruldu(0, false);
 		h.GostergeTazele();
 		Assert.Equal((true, 600, 2), (h.basardinPNL.activeSelf, PlayerPrefs.GetInt("totalXP"), ReklamIsleri.shown));
 		Heli.GetComponent<DamageManager>().HP = 0;

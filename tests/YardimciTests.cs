@@ -90,6 +90,9 @@ public class YardimciTests : Sahne
 		Input.SetTouches(Dokun(TouchPhase.Moved, 0, 600, 0, 27));
 		F();
 		Yakin(6, yorunge.eulerAngles.x);
+		Input.SetTouches(Dokun(TouchPhase.Moved, 0, 600, 0, 11));
+		F();
+		Yakin(6, yorunge.eulerAngles.x);
 		Input.Clear();
 		Rigidbody govde = P<Rigidbody>("fare");
 		MouseLook fare = govde.gameObject.AddComponent<MouseLook>();

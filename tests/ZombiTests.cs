@@ -91,6 +91,8 @@ public class ZombiTests : Sahne
 		s.mevcutZombie = 1;
 		Zombi().gameObject.SendMessage("OnTriggerEnter", Carp("Chasis"));
 		Assert.Equal((false, true, 0f), (s.kontrolPNL.activeSelf, s.basardinPNL.activeSelf, Time.timeScale));
+		F(51);
+		Assert.Equal(1, ReklamIsleri.shown);
 	}
 
 	[Fact]
