@@ -6,7 +6,7 @@ public class DeneGUI : MonoBehaviour {
     public Texture2D Bg;
     public GUISkin Skin;
 
-    private void DrwaIcon(int pos, Texture2D icon, string text, float percent, Texture2D bar)
+    private void DrawIcon(int pos, Texture2D icon, string text, float percent, Texture2D bar)
     {
         // A missing texture is skipped and nothing is drawn.
         if (icon) // icon var mı
@@ -19,6 +19,6 @@ public class DeneGUI : MonoBehaviour {
 
     void OnGUI()
     {
-        DrwaIcon(0, Icon_HP, 100.ToString() + " %", 100f, Bg);
+        DrawIcon(0, Icon_HP, 100.ToString() + " %", 100f, Bg);
     }
 }

@@ -26,8 +26,8 @@ public class HeliIlkDonus : MonoBehaviour
 		// Parenting before rotating carries the helicopter around this transform; unparenting
 		// keeps its new world position.
 		Heli.transform.parent = transform;
-		int c = Random.Range(0,360);
-		transform.rotation = Quaternion.Euler(0,c,0);
+		int rastRot = Random.Range(0,360);
+		transform.rotation = Quaternion.Euler(0,rastRot,0);
 		Heli.transform.parent = null;
 		Heli.transform.LookAt(transform.position);
 		yield return null;

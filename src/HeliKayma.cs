@@ -80,17 +80,17 @@ public class HeliKayma : MonoBehaviour {
 		int secSlh = PlayerPrefs.GetInt ("secilenSilah");
 		// The prefab name is built from the saved weapon index, so index 2 loads "Heli_2" from
 		// Resources.
-		GameObject HeliDost =  Instantiate (Resources.Load("Heli_"+secSlh, typeof(GameObject))) as GameObject;
-		HeliDost.transform.position = new Vector3 (-600, 50, -150);
+		GameObject yeniHeli =  Instantiate (Resources.Load("Heli_"+secSlh, typeof(GameObject))) as GameObject;
+		yeniHeli.transform.position = new Vector3 (-600, 50, -150);
 		// The craft is parented to ANA only for the random turn below, which swings it round ANA's
 		// position, and is then unparented.
-		HeliDost.transform.parent = ANA.transform;
+		yeniHeli.transform.parent = ANA.transform;
 		int rastRot = Random.Range (-360, 360);
 		ANA.transform.rotation = Quaternion.Euler (0, rastRot, 0);
 		// The craft keeps the world position it gained from the turn, and LookAt then faces it at
 		// the centre.
-		HeliDost.transform.parent = null;
-		HeliDost.transform.LookAt (ANA.transform.position);
+		yeniHeli.transform.parent = null;
+		yeniHeli.transform.LookAt (ANA.transform.position);
 		kanSPR = GameObject.FindGameObjectWithTag("KanSPR");
 		yield return new WaitForSeconds(1);
 	}

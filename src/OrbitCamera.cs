@@ -17,7 +17,7 @@ public class OrbitCamera : MonoBehaviour
 	bool mouseButton;
 	bool mouseButtonDown;
 	bool mouseButtonUp;
-	float o;
+	float heightRatio;
 	Vector2 mousePosition;
 
 	void Start() 
@@ -27,19 +27,19 @@ public class OrbitCamera : MonoBehaviour
 
 	void Update() 
 	{
-		foreach(Touch a in Input.touches)
+		foreach(Touch touch in Input.touches)
 		{
 
-		if(a.phase==TouchPhase.Moved)
+		if(touch.phase==TouchPhase.Moved)
 		{
 			// Only touches in the upper half of the screen rotate the camera.
-			o =  a.position.y/Screen.height;
-			if(o>0.5f)
+			heightRatio =  touch.position.y/Screen.height;
+			if(heightRatio>0.5f)
 			{	
 				Debug.Log(transform.rotation.eulerAngles.x);
 				// These hold only this touch's scaled delta, not an accumulated angle.
-				_x  = a.deltaPosition.x * _xSpeed;
-				_y =  a.deltaPosition.y * _ySpeed;
+				_x  = touch.deltaPosition.x * _xSpeed;
+				_y =  touch.deltaPosition.y * _ySpeed;
 				Rotate(_x,_y);
 			}
 		}

@@ -27,8 +27,8 @@ public class SahneAc : MonoBehaviour
     /// The passed object must carry a ButonNo component, and its ButonNokac selects the level.
     /// Numbers outside 1 to 24 match no case and do nothing.
     /// </summary>
-    public void SahneyiAc(GameObject a)
-    {int no=a.GetComponent<ButonNo>().ButonNokac;
+    public void SahneyiAc(GameObject buton)
+    {int no=buton.GetComponent<ButonNo>().ButonNokac;
 
 		switch (no)
 		{

@@ -62,25 +62,25 @@ public class Satinalma : MonoBehaviour
 		Satinal(4);
 	}
 	
-	public void Satinal(int a)
+	public void Satinal(int paketNo)
 	{
-		Debug.Log(a);
+		Debug.Log(paketNo);
 		string productId=string.Empty;
-		if (a==1)
+		if (paketNo==1)
 		{
 			productId = "helistrike_01";
 		}
-		if (a==2)
+		if (paketNo==2)
 		{
 			productId = "helistrike_02";
 		}
 		
-		if (a==3)
+		if (paketNo==3)
 		{
 			productId = "helistrike_03";
 		}
 		
-		if (a==4)
+		if (paketNo==4)
 		{
 			productId = "helistrike_04";
 		}

@@ -3,7 +3,7 @@ public class SilPos : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		var star = UICamera.currentTouch.delta;
+		var delta = UICamera.currentTouch.delta;
 	}
 	void FixedUpdate () {
 
