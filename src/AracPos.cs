@@ -8,10 +8,6 @@ using UnityEngine;
 public class AracPos : MonoBehaviour
 {
 	public string posRot;
-	public AracPos ()
-	{
-	}
-
 	private void Update ()
 	{
 		posRot = "Vector3(" + ((int)transform.position.x).ToString () + "," + ((int)transform.position.y).ToString () + "," + ((int)transform.position.z).ToString () + ")     Vector3(" + ((int)transform.rotation.eulerAngles.x).ToString () + "," + ((int)transform.rotation.eulerAngles.y).ToString () + "," + ((int)transform.rotation.eulerAngles.z).ToString () + ")";	 

@@ -42,15 +42,13 @@ public class ArtixKay : MonoBehaviour
 
 		// Hidden during the wait so the label appears only after ArtiSny seconds.
 		GetComponent<UILabel>().enabled = false;
-		float yazTme = _HeliKayma.ArtiSny();
-		yield return new WaitForSeconds(yazTme);
+		yield return new WaitForSeconds(_HeliKayma.ArtiSny());
 
 		GetComponent<UILabel>().enabled = true;
 		GetComponent<UILabel>().text = "+"+satFiy1;
 
-		int yazEksen = _HeliKayma.ArtiEksen();
 		// Starts shifted left by ArtiEksen and slides toward (60,200).
-		transform.localPosition = new Vector3(-yazEksen,0,0);
+		transform.localPosition = new Vector3(-_HeliKayma.ArtiEksen(),0,0);
 
 		while(true)
 		{

@@ -10,7 +10,7 @@ public class GunHanddle: MonoBehaviour
 
 	void Start () 
 	{
-		weapon = ((WeaponController)transform.GetComponentInChildren(typeof(WeaponController))).GetComponent<WeaponController>();
+		weapon = transform.GetComponentInChildren(typeof(WeaponController)).GetComponent<WeaponController>();
 	}
 
 	void Update () 

@@ -45,7 +45,7 @@ public class KameraScript : MonoBehaviour {
         currentPosition = myTransform.position;
         currentRotation = myTransform.eulerAngles;
         
-        screenRate = (float)Screen.width / (float)Screen.height;
+        screenRate = (float)Screen.width / Screen.height;
         
         // Narrower screens get a wider upper view limit: at a ratio of 2 it is 25 + 50/2 = 50.
         maxView = minView + animSpeed / screenRate;
@@ -58,17 +58,17 @@ public class KameraScript : MonoBehaviour {
         Vector2[] touch = new Vector2[2];
         
         if (Input.touchCount > 0) {
-            pressed[0] = Input.GetTouch(0).phase == TouchPhase.Moved ? true : false;
-            down[0] = Input.GetTouch(0).phase == TouchPhase.Began ? true : false;
-            up[0] = Input.GetTouch(0).phase == TouchPhase.Ended ? true : false;
+            pressed[0] = Input.GetTouch(0).phase == TouchPhase.Moved;
+            down[0] = Input.GetTouch(0).phase == TouchPhase.Began;
+            up[0] = Input.GetTouch(0).phase == TouchPhase.Ended;
             
             touch[0] = Input.GetTouch(0).position;
         }
         
         if (Input.touchCount > 1) {
-            pressed[1] = Input.GetTouch(1).phase == TouchPhase.Moved ? true : false;
-            down[1] = Input.GetTouch(1).phase == TouchPhase.Began ? true : false;
-            up[1] = Input.GetTouch(1).phase == TouchPhase.Ended ? true : false;
+            pressed[1] = Input.GetTouch(1).phase == TouchPhase.Moved;
+            down[1] = Input.GetTouch(1).phase == TouchPhase.Began;
+            up[1] = Input.GetTouch(1).phase == TouchPhase.Ended;
             touch[1] = Input.GetTouch(1).position;
         }
         

@@ -9,8 +9,6 @@ public class Satinalma : MonoBehaviour
 	public Transform loadANA;
 	public GameObject faceBTN;
 	public GameObject tweetBTN;
-	int fP;
-	int tP;
 	private string[] iosProductIds = {"helistrike_01", "helistrike_02", "helistrike_03", "helistrike_04"};
 	private string[] androidSkus = {"helistrike_01", "helistrike_02", "helistrike_03", "helistrike_04"};
 	
@@ -125,8 +123,7 @@ public class Satinalma : MonoBehaviour
 	
 	void FacePaylas()
 	{
-		fP=PlayerPrefs.GetInt("facePaylas");
-		if(fP!=1)
+		if(PlayerPrefs.GetInt("facePaylas")!=1)
 		{
 			Application.OpenURL("https://www.facebook.com/sharer/sharer.php?u=https://play.google.com/store/apps/details?id=com.cynorel.blockyzombie");
 			PlayerPrefs.SetInt("facePaylas",1);
@@ -137,8 +134,7 @@ public class Satinalma : MonoBehaviour
 	
 	public void TwitPaylas()
 	{
-		tP=PlayerPrefs.GetInt("tweetPaylas");
-		if(tP!=1)
+		if(PlayerPrefs.GetInt("tweetPaylas")!=1)
 		{
 			Application.OpenURL("http://twitter.com/home?status=https://play.google.com/store/apps/details?id=com.cynorel.blockyzombie");
 			PlayerPrefs.SetInt("tweetPaylas",1);

@@ -160,11 +160,9 @@ public class Settings : MonoBehaviour
 		}
 	}
 
-	int sA;
 	private int SahneNoBul()
 	{
-		sA=PlayerPrefs.GetInt("secilenMekan");
-		return sA;
+		return PlayerPrefs.GetInt("secilenMekan");
 	}
 
 
