@@ -6,16 +6,16 @@ public class ForkliftTests : Sahne
 	static SahneAc Menu ()
 	{
 		PlayerPrefs.SetInt("enSonAcilan", 3);
-		SahneAc menu = P<SahneAc>("SahneAc");
-		menu.settingIcon = O("settingIcon");
+		SahneAc menu = Parca<SahneAc>("SahneAc");
+		menu.settingIcon = Nesne("settingIcon");
 		menu.gameObject.AddComponent<AnaScr>();
-		F();
+		Kare();
 		return menu;
 	}
 
 	static void Ac (SahneAc menu, int no)
 	{
-		ButonNo buton = P<ButonNo>("buton");
+		ButonNo buton = Parca<ButonNo>("buton");
 		buton.ButonNokac = no;
 		menu.gameObject.SendMessage("SahneyiAc", buton.gameObject);
 	}
@@ -31,7 +31,7 @@ public class ForkliftTests : Sahne
 		Assert.Equal(("Seh_04", 4, 3, true), (Application.loadedLevelName, PlayerPrefs.GetInt("yuklenenSahne"), PlayerPrefs.GetInt("acilanSahne"), menu.settingIcon.activeSelf));
 		Menu();
 		Input.PressKey(KeyCode.Escape);
-		F();
+		Kare();
 		Assert.True(Application.quitRequested);
 	}
 
@@ -43,12 +43,12 @@ public class ForkliftTests : Sahne
 		var sprites = new UISprite[4];
 		for (int i = 0; i < 4; i++)
 		{
-			KilitAc k = P<KilitAc>("kilit");
+			KilitAc k = Parca<KilitAc>("kilit");
 			(k.SahneKod, k.tip) = (isaretler[i].kod, isaretler[i].tip);
 			sprites[i] = k.gameObject.AddComponent<UISprite>();
 			sprites[i].enabled = !isaretler[i].gorunur;
 		}
-		F();
+		Kare();
 		for (int i = 0; i < 4; i++)
 			Assert.Equal(isaretler[i].gorunur, sprites[i].enabled);
 	}
@@ -56,11 +56,11 @@ public class ForkliftTests : Sahne
 	[Fact]
 	public void GazFrenVeKameraDegisimi ()
 	{
-		GameObject on = O("camOn", "camOn"), arka = O("camArka", "camArka");
+		GameObject on = Nesne("camOn", "camOn"), arka = Nesne("camArka", "camArka");
 		on.AddComponent<Camera>();
 		arka.AddComponent<Camera>();
-		GazFren g = P<GazFren>("GazFren");
-		F();
+		GazFren g = Parca<GazFren>("GazFren");
+		Kare();
 		Assert.Equal((false, true), (on.activeSelf, arka.activeSelf));
 		g.CamBasti();
 		Assert.Equal((true, false), (on.activeSelf, arka.activeSelf));
@@ -77,32 +77,32 @@ public class ForkliftTests : Sahne
 	[Fact]
 	public void DireksiyonDonerSinirlanirVeGeriGelir ()
 	{
-		CarSteeringWheel d = P<CarSteeringWheel>("direksiyon");
+		CarSteeringWheel d = Parca<CarSteeringWheel>("direksiyon");
 		d.gameObject.AddComponent<UIWidget>();
-		d.camera = P<Camera>("kamera");
+		d.camera = Parca<Camera>("kamera");
 		d.wheelAngleMax = 120;
-		F();
+		Kare();
 		UICamera.lastTouchPosition = new Vector2(640, 460);
 		d.gameObject.SendMessage("OnPress", true);
 		UICamera.lastTouchPosition = new Vector2(740, 360);
 		d.gameObject.SendMessage("OnDrag", Vector2.zero);
-		F();
+		Kare();
 		Yakin(-90, d.CurrentAngle);
 		Yakin(270, d.transform.eulerAngles.z);
 		Yakin(0.75f, d.wheelAngleScaledToOne);
 		UICamera.lastTouchPosition = new Vector2(641, 200);
 		d.gameObject.SendMessage("OnDrag", Vector2.zero);
-		F();
+		Kare();
 		Assert.Equal(-120, d.CurrentAngle);
 		d.gameObject.SendMessage("OnPress", false);
-		F(7);
+		Kare(7);
 		Assert.Equal(0, d.CurrentAngle);
 		Yakin(0, d.transform.eulerAngles.z);
 		d.gameObject.SendMessage("OnPress", true);
 		UICamera.lastTouchPosition = new Vector2(740, 360);
 		d.gameObject.SendMessage("OnDrag", Vector2.zero);
 		d.reset();
-		F();
+		Kare();
 		Assert.Equal((0f, 0f), (d.CurrentAngle, d.wheelAngleScaledToOne));
 	}
 
@@ -110,14 +110,14 @@ public class ForkliftTests : Sahne
 	{
 		PlayerPrefs.SetInt("enSonAcilan", 3);
 		PlayerPrefs.SetInt("yuklenenSahne", yuklenen);
-		O("araba", "Araba").AddComponent<AudioSource>().Play();
-		O("reklam", "ReklamTAG").AddComponent<ReklamIsleri>();
-		HaritayiBuldu h = P<HaritayiBuldu>("hedef");
+		Nesne("araba", "Araba").AddComponent<AudioSource>().Play();
+		Nesne("reklam", "ReklamTAG").AddComponent<ReklamIsleri>();
+		HaritayiBuldu h = Parca<HaritayiBuldu>("hedef");
 		h.gameObject.AddComponent<AudioSource>().Play();
-		h.ControlsPNL = O("ControlsPNL");
-		h.BasardinPNL = O("BasardinPNL");
+		h.ControlsPNL = Nesne("ControlsPNL");
+		h.BasardinPNL = Nesne("BasardinPNL");
 		h.victory = new AudioClip();
-		F();
+		Kare();
 		return h;
 	}
 
@@ -140,8 +140,8 @@ public class ForkliftTests : Sahne
 	public void OyunSonuVePaylasimDugmeleri ()
 	{
 		Application.LoadLevel("Seh_02");
-		OyunBitti o = P<OyunBitti>("OyunBitti");
-		FaceTwit f = P<FaceTwit>("FaceTwit");
+		OyunBitti o = Parca<OyunBitti>("OyunBitti");
+		FaceTwit f = Parca<FaceTwit>("FaceTwit");
 		Time.timeScale = 0;
 		o.OldunBTNAction();
 		Assert.Equal(("Seh_02", 1f), (Application.loadedLevelName, Time.timeScale));

@@ -9,18 +9,18 @@ public class GorevTests : Sahne
 	{
 		if (Resources.Load("Heli_" + silah) != null)
 			return;
-		GameObject heli = O("Heli_" + silah, "Dost");
+		GameObject heli = Nesne("Heli_" + silah, "Dost");
 		heli.AddComponent<Rigidbody>().mass = 1370.34f / 9.81f;
 		heli.AddComponent<DamageManager>();
 		heli.AddComponent<Hareket>();
 		Rotor rotor = heli.AddComponent<Rotor>();
-		rotor.onRot = P<Transform>("onRot", heli.transform);
-		rotor.arkaRot = P<Transform>("arkaRot", heli.transform);
-		GameObject gun = O("GunHandle", "GunHandle", heli.transform);
+		rotor.onRot = Parca<Transform>("onRot", heli.transform);
+		rotor.arkaRot = Parca<Transform>("arkaRot", heli.transform);
+		GameObject gun = Nesne("GunHandle", "GunHandle", heli.transform);
 		gun.AddComponent<GunHanddle>();
-		gun.AddComponent<WeaponController>().WeaponLists = new[] { P<WeaponLauncher>("top", gun.transform), P<WeaponLauncher>("roket", gun.transform) };
-		O("camTarOn", "camTarOn", heli.transform).transform.localPosition = new Vector3(0, 2, 5);
-		O("camTarArka", "camTarArka", heli.transform).transform.localPosition = new Vector3(0, 5, -15);
+		gun.AddComponent<WeaponController>().WeaponLists = new[] { Parca<WeaponLauncher>("top", gun.transform), Parca<WeaponLauncher>("roket", gun.transform) };
+		Nesne("camTarOn", "camTarOn", heli.transform).transform.localPosition = new Vector3(0, 2, 5);
+		Nesne("camTarArka", "camTarArka", heli.transform).transform.localPosition = new Vector3(0, 5, -15);
 		Resources.Register("Heli_" + silah, heli);
 	}
 
@@ -28,30 +28,30 @@ public class GorevTests : Sahne
 	{
 		Magaza.ReklamKaydet();
 		HeliKaydet(PlayerPrefs.GetInt("secilenSilah"));
-		HeliKayma h = son = P<HeliKayma>("HeliKayma");
-		h.ANA = O("ANA");
-		h.canLBL = P<UILabel>("canLBL");
-		h.hedefLBL = P<UILabel>("hedefLBL");
-		h.roketLBL = P<UILabel>("roketLBL");
-		h.basardinPNL = O("basardinPNL");
-		h.oldunPNL = O("oldunPNL");
-		h.pausePNL = O("pausePNL");
-		h._hedefSiyah = P<UISprite>("_hedefSiyah");
-		h.artiXPLBL0 = P<UILabel>("artiXPLBL0");
+		HeliKayma h = son = Parca<HeliKayma>("HeliKayma");
+		h.ANA = Nesne("ANA");
+		h.canLBL = Parca<UILabel>("canLBL");
+		h.hedefLBL = Parca<UILabel>("hedefLBL");
+		h.roketLBL = Parca<UILabel>("roketLBL");
+		h.basardinPNL = Nesne("basardinPNL");
+		h.oldunPNL = Nesne("oldunPNL");
+		h.pausePNL = Nesne("pausePNL");
+		h._hedefSiyah = Parca<UISprite>("_hedefSiyah");
+		h.artiXPLBL0 = Parca<UILabel>("artiXPLBL0");
 		h.artiXPLBL0.gameObject.AddComponent<ArtixKay>()._HeliKayma = h;
 		h.artiXPLBL0.gameObject.SetActive(false);
-		O("kanSPR", "KanSPR").AddComponent<UISprite>();
-		GameObject kamera = O("MainCamera", "MainCamera", O("kol").transform);
+		Nesne("kanSPR", "KanSPR").AddComponent<UISprite>();
+		GameObject kamera = Nesne("MainCamera", "MainCamera", Nesne("kol").transform);
 		kamera.AddComponent<Camera>();
 		kamera.AddComponent<PlayerCamera>();
-		O("zoomSPR").AddComponent<UISprite>().gameObject.AddComponent<ZoomSPR>();
+		Nesne("zoomSPR").AddComponent<UISprite>().gameObject.AddComponent<ZoomSPR>();
 	}
 
 	static HeliKayma Gorev ()
 	{
 		Application.RegisterScene("seh_0", Kur);
 		Application.LoadLevel("seh_0");
-		F();
+		Kare();
 		return son;
 	}
 
@@ -90,33 +90,33 @@ public class GorevTests : Sahne
 		HeliKayma h = Gorev();
 		Transform t = Heli.transform;
 		Vector3 p = t.position, ileri = t.forward;
-		F(10);
+		Kare(10);
 		Yakin(0, Vector3.Distance(p, t.position));
 		h.IlerGitBas();
-		F(10);
+		Kare(10);
 		Vector3 d = t.position - p;
 		Assert.InRange(d.x * ileri.x + d.y * ileri.y + d.z * ileri.z, 0.2f, 1f);
 		Rigidbody govde = Heli.GetComponent<Rigidbody>();
 		h.IleriGeriBirak();
 		Vector3 hiz = govde.velocity;
-		F(5);
+		Kare(5);
 		Yakin(hiz.z, govde.velocity.z, 0.001f);
 		h.GeriGitBas();
-		F(20);
+		Kare(20);
 		Assert.True(govde.velocity.x * ileri.x + govde.velocity.z * ileri.z < 0);
 		Vector3 aci = t.eulerAngles;
 		Input.SetTouches(Dokun(TouchPhase.Moved, 1000, 100, 50, 50));
-		F();
+		Kare();
 		Assert.Equal(aci.y, t.eulerAngles.y, 2);
 		Input.SetTouches(Dokun(TouchPhase.Moved, 100, 100, 50, 50));
-		F();
+		Kare();
 		Yakin(1, (t.eulerAngles.y - aci.y + 360) % 360);
 		Yakin(aci.x - 1, t.eulerAngles.x);
 		Input.SetTouches();
 		t.eulerAngles = new Vector3(0, 0, 30);
 		Transform rotor = Heli.GetComponent<Rotor>().onRot;
 		float donus = rotor.localEulerAngles.y;
-		F();
+		Kare();
 		Yakin(28.5f, t.eulerAngles.z, 0.1f);
 		Yakin((donus + 10) % 360, rotor.localEulerAngles.y, 0.1f);
 	}
@@ -125,8 +125,8 @@ public class GorevTests : Sahne
 	public void IlkDonusHeliyiYerineKoyar ()
 	{
 		Gorev();
-		Transform donus = P<HeliIlkDonus>("donus").transform;
-		F(30);
+		Transform donus = Parca<HeliIlkDonus>("donus").transform;
+		Kare(30);
 		Yakin(Yatay(new Vector3(-700, 0, -150)), Yatay(Heli.transform.position), 0.1f);
 		YuzuBakar(Heli.transform, donus.position);
 	}
@@ -136,18 +136,18 @@ public class GorevTests : Sahne
 	{
 		HeliKayma h = Gorev();
 		h.AtesEt();
-		F(3);
+		Kare(3);
 		h.AtesKes();
-		F(2);
+		Kare(2);
 		h.AtesEt2();
-		F(2);
+		Kare(2);
 		h.AtesKes();
 		Assert.Equal((3, 2), (Silahlar[0].shotsFired, Silahlar[1].shotsFired));
 		for (int i = 0; i < 26; i++)
 			h.RoketAzalt();
 		Assert.Equal("0", h.roketLBL.text);
 		h.AtesEt2();
-		F(2);
+		Kare(2);
 		Assert.Equal(2, Silahlar[1].shotsFired);
 	}
 
@@ -168,10 +168,10 @@ public class GorevTests : Sahne
 		Yakin(32, GameObject.FindGameObjectWithTag("GunHandle").transform.localEulerAngles.x);
 		arka.position = arka.position + new Vector3(10, 0, 0);
 		Vector3 once = kamera.position;
-		F();
+		Kare();
 		Yakin(0.5f, kamera.position.x - once.x, 0.05f);
 		Assert.NotNull(kamera.parent);
-		F(100);
+		Kare(100);
 		Assert.Null(kamera.parent);
 		Assert.Equal("scope4", GameObject.Find("zoomSPR").GetComponent<UISprite>().spriteName);
 	}
@@ -186,14 +186,14 @@ public class GorevTests : Sahne
 		Assert.True(kan.enabled);
 		h.HedefVuruldu(20, true);
 		Assert.Equal("9", h.hedefLBL.text);
-		F();
+		Kare();
 		Assert.Equal(170, PlayerPrefs.GetInt("totalXP"));
 		UILabel arti = GameObject.Find("artiXPLBL0").GetComponent<UILabel>();
 		Assert.False(arti.enabled);
-		F(26);
+		Kare(26);
 		Assert.Equal((true, "+50"), (arti.enabled, arti.text));
 		Assert.False(kan.enabled);
-		F(100);
+		Kare(100);
 		Assert.False(arti);
 	}
 
@@ -210,9 +210,9 @@ public class GorevTests : Sahne
 		h.GostergeTazele();
 		Assert.True(h.oldunPNL.activeSelf);
 		Assert.Equal(4, ReklamIsleri.shown);
-		F(145);
+		Kare(145);
 		Assert.Same(h, son);
-		F(10);
+		Kare(10);
 		Assert.NotSame(h, son);
 	}
 
@@ -223,10 +223,10 @@ public class GorevTests : Sahne
 		Transform rotor = Heli.GetComponent<Rotor>().onRot;
 		h.PauseV();
 		float aci = rotor.localEulerAngles.y;
-		F(5);
+		Kare(5);
 		Assert.Equal((false, true, 0f, aci), (Silahlar[0].ShowCrosshair, h.pausePNL.activeSelf, Time.timeScale, rotor.localEulerAngles.y));
 		h.ResumeV();
-		F();
+		Kare();
 		Assert.Equal((true, false, 1f), (Silahlar[0].ShowCrosshair, h.pausePNL.activeSelf, Time.timeScale));
 		Assert.NotEqual(aci, rotor.localEulerAngles.y);
 		h.ReloadScene();

@@ -8,7 +8,7 @@ public class MagazaTests : Sahne
 	{
 		Application.RegisterScene("Magaza", () => Magaza.Kur());
 		Application.LoadLevel("Magaza");
-		F();
+		Kare();
 		return Magaza.son.magaza;
 	}
 
@@ -16,7 +16,7 @@ public class MagazaTests : Sahne
 	{
 		foreach (string button in buttons)
 			script.gameObject.SendMessage(button);
-		F(2);
+		Kare(2);
 	}
 
 	[Fact]
@@ -123,7 +123,7 @@ public class MagazaTests : Sahne
 	{
 		Dukkan();
 		Input.PressKey(KeyCode.Escape);
-		F();
+		Kare();
 		Assert.True(Application.quitRequested);
 	}
 
@@ -151,12 +151,12 @@ public class MagazaTests : Sahne
 	static Satinalma AltinDukkani ()
 	{
 		Magaza.MesajKutusu();
-		var s = P<Satinalma>("Satinalma");
-		s.totalXpLBL = P<UILabel>("totalXpLBL");
-		s.loadANA = P<Transform>("loadANA");
-		s.faceBTN = O("faceBTN");
-		s.tweetBTN = O("tweetBTN");
-		F();
+		var s = Parca<Satinalma>("Satinalma");
+		s.totalXpLBL = Parca<UILabel>("totalXpLBL");
+		s.loadANA = Parca<Transform>("loadANA");
+		s.faceBTN = Nesne("faceBTN");
+		s.tweetBTN = Nesne("tweetBTN");
+		Kare();
 		return s;
 	}
 
@@ -182,11 +182,11 @@ public class MagazaTests : Sahne
 		Assert.Single(Application.openedURLs);
 		Assert.False(s.faceBTN.activeSelf);
 		Assert.Equal(100, PlayerPrefs.GetInt("totalXP"));
-		F(50);
+		Kare(50);
 		Assert.Equal(600, PlayerPrefs.GetInt("totalXP"));
 		Assert.Equal("You won!\n500xP", ((MessageBox)Object.FindObjectOfType(typeof(MessageBox))).mesajLBL.text);
 		Bas(s, "FacePaylas");
-		F(50);
+		Kare(50);
 		Assert.Equal((1, 600), (Application.openedURLs.Count, PlayerPrefs.GetInt("totalXP")));
 		Application.LoadLevel("Bos");
 		Assert.False(AltinDukkani().faceBTN.activeSelf);
@@ -200,7 +200,7 @@ public class MagazaTests : Sahne
 		Application.LoadLevel("Bos");
 		AltinDukkani();
 		Input.PressKey(KeyCode.Escape);
-		F();
+		Kare();
 		Assert.Equal("Magaza", Application.loadedLevelName);
 	}
 
@@ -211,13 +211,13 @@ public class MagazaTests : Sahne
 		string[] adlar = { "_audioAyar", "_musicAyar", "_sensAyar" };
 		for (int i = 0; i < 3; i++)
 		{
-			SliderAyar a = ayarlar[i] = P<SliderAyar>(adlar[i]);
+			SliderAyar a = ayarlar[i] = Parca<SliderAyar>(adlar[i]);
 			a._AyarTipi = adlar[i];
 			a.sliderAna = a.gameObject.AddComponent<UISlider>();
-			a.parlakSPR = P<UISprite>("parlakSPR", a.transform);
-			a.loadANA = O("loadANA");
+			a.parlakSPR = Parca<UISprite>("parlakSPR", a.transform);
+			a.loadANA = Nesne("loadANA");
 		}
-		F();
+		Kare();
 		return ayarlar;
 	}
 
@@ -253,7 +253,7 @@ public class MagazaTests : Sahne
 		Application.LoadLevel("Bos");
 		Ayarlar();
 		Input.PressKey(KeyCode.Escape);
-		F();
+		Kare();
 		Assert.Equal("Magaza", Application.loadedLevelName);
 	}
 
@@ -267,15 +267,15 @@ public class MagazaTests : Sahne
 		Assert.Equal((Magaza.son.ses.unlemSes, 0.4f), Magaza.son.ses.GetComponent<AudioSource>().oneShots[0]);
 		foreach (string ad in new[] { "gunduz01", "gunduz02", "gunduz03", "kar", "yagmur", "gece" })
 			Resources.Register("ortam/" + ad, new AudioClip { name = ad });
-		AudioSource ortam = P<AudioSource>("ortam");
+		AudioSource ortam = Parca<AudioSource>("ortam");
 		ortam.gameObject.AddComponent<OrtamSes>();
-		MenuScr menu = P<MenuScr>("menu");
+		MenuScr menu = Parca<MenuScr>("menu");
 		menu.genelMusic = new AudioClip();
 		menu.gameObject.AddComponent<AudioSource>();
-		HeliMetal metal = P<HeliMetal>("metal");
+		HeliMetal metal = Parca<HeliMetal>("metal");
 		metal.MetalSesler = new[] { new AudioClip(), new AudioClip(), new AudioClip(), new AudioClip(), new AudioClip() };
 		metal.gameObject.AddComponent<AudioSource>();
-		F(3);
+		Kare(3);
 		Assert.Equal(("yagmur", true, 0.7f), (ortam.clip.name, ortam.isPlaying, ortam.volume));
 		Assert.Single(menu.GetComponent<AudioSource>().oneShots);
 		Assert.Contains(metal.GetComponent<AudioSource>().clip, metal.MetalSesler);

@@ -23,26 +23,26 @@ public abstract class Sahne
 		GUI.drawn.Clear();
 	}
 
-	protected static T P<T> (string name, Transform parent = null) where T : Component, new()
+	protected static T Parca<T> (string name, Transform parent = null) where T : Component, new()
 	{
 		return Magaza.Parca<T>(name, parent);
 	}
 
-	protected static GameObject O (string name, string tag = "Untagged", Transform parent = null)
+	protected static GameObject Nesne (string name, string tag = "Untagged", Transform parent = null)
 	{
-		GameObject go = P<Transform>(name, parent).gameObject;
+		GameObject go = Parca<Transform>(name, parent).gameObject;
 		go.tag = tag;
 		return go;
 	}
 
-	protected static void F (int frames = 1)
+	protected static void Kare (int frames = 1)
 	{
 		Application.RunFrames(frames);
 	}
 
 	protected static Collider Carp (string tag)
 	{
-		return O("carpan", tag).AddComponent<Collider>();
+		return Nesne("carpan", tag).AddComponent<Collider>();
 	}
 
 	protected static Touch Dokun (TouchPhase phase, float x, float y, float dx = 0, float dy = 0)

@@ -8,25 +8,25 @@ public class ZombiTests : Sahne
 	static void Kur ()
 	{
 		Magaza.ReklamKaydet();
-		Settings s = son = P<Settings>("_DYN");
+		Settings s = son = Parca<Settings>("_DYN");
 		s.gameObject.tag = "_DYN";
 		s.gameObject.AddComponent<AudioSource>();
 		s.OrtamSes = new[] { new AudioClip(), new AudioClip() };
-		s.kalanZombieLBL = P<UILabel>("kalanZombieLBL");
-		s.kalanZombie = P<UILabel>("kalanZombie");
-		s.artiXPLBL = P<UILabel>("artiXPLBL");
-		s.kontrolPNL = O("kontrolPNL");
-		s.cncPNL = O("cncPNL");
-		s.oldunPNL = O("oldunPNL");
-		s.basardinPNL = O("basardinPNL");
-		O("Player", "Player").transform.position = new Vector3(0, 0, 50);
+		s.kalanZombieLBL = Parca<UILabel>("kalanZombieLBL");
+		s.kalanZombie = Parca<UILabel>("kalanZombie");
+		s.artiXPLBL = Parca<UILabel>("artiXPLBL");
+		s.kontrolPNL = Nesne("kontrolPNL");
+		s.cncPNL = Nesne("cncPNL");
+		s.oldunPNL = Nesne("oldunPNL");
+		s.basardinPNL = Nesne("basardinPNL");
+		Nesne("Player", "Player").transform.position = new Vector3(0, 0, 50);
 		for (int i = 0; i < 5; i++)
 		{
-			Transform nokta = O("ilk", "ilkN_" + i).transform;
+			Transform nokta = Nesne("ilk", "ilkN_" + i).transform;
 			nokta.position = new Vector3(i * 10, 1, 0);
 			nokta.eulerAngles = new Vector3(0, i * 10, 0);
 		}
-		O("Ammo", "Ammo").AddComponent<Rigidbody>().useGravity = false;
+		Nesne("Ammo", "Ammo").AddComponent<Rigidbody>().useGravity = false;
 	}
 
 	static Settings Bolum (int mekan = 0)
@@ -34,19 +34,19 @@ public class ZombiTests : Sahne
 		PlayerPrefs.SetInt("secilenMekan", mekan);
 		Application.RegisterScene("zombi", Kur);
 		Application.LoadLevel("zombi");
-		F();
+		Kare();
 		return son;
 	}
 
 	static ZombiyeAI Zombi ()
 	{
-		ZombiyeAI z = P<ZombiyeAI>("zombi");
+		ZombiyeAI z = Parca<ZombiyeAI>("zombi");
 		z.gameObject.AddComponent<AudioSource>();
-		z.ZombieM = O("ZombieM", "Untagged", z.transform);
-		z.bloodPRF = O("bloodPRF", "Untagged", z.transform);
+		z.ZombieM = Nesne("ZombieM", "Untagged", z.transform);
+		z.bloodPRF = Nesne("bloodPRF", "Untagged", z.transform);
 		z.bloodPRF.SetActive(false);
 		z.olumSes = new AudioClip();
-		F();
+		Kare();
 		return z;
 	}
 
@@ -75,23 +75,23 @@ public class ZombiTests : Sahne
 		Settings s = Bolum(1);
 		ZombiyeAI z = Zombi();
 		z.transform.position = GameObject.FindGameObjectWithTag("Player").transform.position + new Vector3(0, 0, 100);
-		F();
+		Kare();
 		Yakin(180, z.transform.eulerAngles.y);
 		z.gameObject.SendMessage("OnTriggerEnter", Carp("Untagged"));
 		Assert.True(z.ZombieM.activeSelf);
 		z.gameObject.SendMessage("OnTriggerEnter", Carp("Chasis"));
 		Assert.Equal((false, true, 1), (z.ZombieM.activeSelf, z.bloodPRF.activeSelf, z.GetComponent<AudioSource>().oneShots.Count));
 		Assert.Equal(("9", 70, true, "+60"), (s.kalanZombieLBL.text, PlayerPrefs.GetInt("totalXP"), s.artiXPLBL.enabled, s.artiXPLBL.text));
-		F(49);
+		Kare(49);
 		Assert.True(z);
-		F(2);
+		Kare(2);
 		Assert.False(z);
-		F(100);
+		Kare(100);
 		Assert.False(s.artiXPLBL.enabled);
 		s.mevcutZombie = 1;
 		Zombi().gameObject.SendMessage("OnTriggerEnter", Carp("Chasis"));
 		Assert.Equal((false, true, 0f), (s.kontrolPNL.activeSelf, s.basardinPNL.activeSelf, Time.timeScale));
-		F(51);
+		Kare(51);
 		Assert.Equal(1, ReklamIsleri.shown);
 	}
 
@@ -104,7 +104,7 @@ public class ZombiTests : Sahne
 		s.SahneYeniden();
 		Assert.NotSame(s, son);
 		Input.PressKey(KeyCode.Escape);
-		F();
+		Kare();
 		Assert.Equal("Magaza", Application.loadedLevelName);
 		s = Bolum();
 		Time.timeScale = 0;
